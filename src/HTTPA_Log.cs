@@ -469,12 +469,10 @@ namespace HTTPAReader
                                     #region LoadRequestPostData
                                     if (IsValidJson(JSON_Entry["request"], "postData"))
                                     {
-                                        // postData is walked as a collection of children, and each
-                                        // pass replaces Entry.request.postData, so only the last
-                                        // one built is kept.
-                                        foreach (JsonData JSON_PD in (JsonData)JSON_Entry["request"]["postData"])
+                                        // postData is a single object holding the MIME type, the
+                                        // text and the params list.
+                                        JSON_PostData = JSON_Entry["request"]["postData"];
                                         {
-                                            JSON_PostData = JSON_PD;
                                             DebugLocation = "Request for Entry " + (this.entries.Count + 1) + "; Post Data " + (Entry.request.postData.Count + 1);
                                             PostData = new HTTPA_PostData();
                                             PostData.mimeType = GetStringField(JSON_PostData, "mimeType");

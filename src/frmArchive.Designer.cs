@@ -288,6 +288,7 @@ namespace HTTPAReader
             this.button1.Click += new System.EventHandler(this.button1_Click);
 
             this.timeline.BackColor = System.Drawing.Color.Azure;
+            this.timeline.ContextMenuStrip = this.mnuCopy2;
             this.timeline.Dock = System.Windows.Forms.DockStyle.Bottom;
             this.timeline.Location = new System.Drawing.Point(3, 70);
             this.timeline.Name = "timeline";

@@ -92,7 +92,7 @@ namespace HTTPAReader
                 // The page's start as a fraction of log time. For example, 500 ms into a 2000 ms
                 // log gives x = 0.25. Entry rows reuse XOrigin so their bars sit in the same frame
                 // as their page.
-                ItemTag.x = XOrigin = Log.pages[i].startTime.Subtract(Log.StartedAt).Milliseconds / LogTime;
+                ItemTag.x = XOrigin = Log.pages[i].startTime.Subtract(Log.StartedAt).TotalMilliseconds / LogTime;
                 string Tip = Log.pages[i].title + "\r\nTotal Time: " + Log.pages[i].GetTotalTime().ToString() + "ms\r\n";
 
 
@@ -159,7 +159,7 @@ namespace HTTPAReader
                         Tip = Log.entries[j].request.url + "\r\nTotal Time: " + Log.entries[j].time.ToString() + "ms\r\n";
 
                         TimeSpan diff = Log.entries[j].started.Subtract(Log.pages[i].startTime);
-                        int StartLag = diff.Milliseconds;
+                        double StartLag = diff.TotalMilliseconds;
                         Tip = Tip + "\r\nStart Lag: " + StartLag + "ms";
                         // The entry's bar starts at its lag after the page start, measured in the
                         // same log-time fractions and added on top of x.
@@ -907,10 +907,12 @@ namespace HTTPAReader
 
         private void mnuCopyImage_Click(object sender, EventArgs e)
         {
-            var g = timeline.CreateGraphics();
-            timeline.PaintTimeLine(g);
+            var bitmap = new Bitmap(timeline.Width, timeline.Height);
+            using (var g = Graphics.FromImage(bitmap))
+            {
+                timeline.PaintTimeLine(g);
+            }
 
-            var bitmap = new Bitmap(timeline.Width, timeline.Height, g);
             Clipboard.SetImage(bitmap);
         }
 
@@ -971,7 +973,7 @@ namespace HTTPAReader
                 {
                     item.ImageIndex = 9;
                 }
-                else if (W3C[i].Type  == AnaliseResultType.Message)
+                else if (W3C[i].Type  == AnaliseResultType.Info)
                 {
                     item.ImageIndex = 10;
                 }

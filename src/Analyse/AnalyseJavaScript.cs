@@ -48,13 +48,13 @@ namespace HTTPAReader.Analyse
         }
         public void Analyse(HTTPA_Entries entries)
         {
-            string tempPath = Path.GetTempPath() + "HTTPAReader\\";
+            string tempPath = Path.Combine(Path.GetTempPath(), "HTTPAReader") + Path.DirectorySeparatorChar;
             if (!Directory.Exists(tempPath))
             {
                 Directory.CreateDirectory(tempPath);
             }
 
-            string JSLintPath = Path.GetDirectoryName(Application.ExecutablePath) + "\\JSLint\\";
+            string JSLintPath = Path.Combine(Path.GetDirectoryName(Application.ExecutablePath), "JSLint") + Path.DirectorySeparatorChar;
 
             // clean up old files from the temp folder
             string[] fileEntries = Directory.GetFiles(tempPath, "*.tjs");
@@ -118,7 +118,7 @@ namespace HTTPAReader.Analyse
             string output = pinger.StandardOutput.ReadToEnd();
             pinger.WaitForExit();
 
-            string[] reportLines = output.Split(new String[] { "\r\n" }, StringSplitOptions.None);
+            string[] reportLines = output.Split(new String[] { "\r\n", "\n" }, StringSplitOptions.None);
 
             // Counters restart on each run, but results already in the list are kept and new ones
             // are added after them.

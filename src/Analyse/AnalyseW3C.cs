@@ -49,14 +49,39 @@ namespace HTTPAReader.Analyse
             set { List[index] = value; }
         }
 
+        /// <summary>
+        /// Closes the result built for one line and adds its counts to the totals.
+        /// </summary>
+        private void AddGroup(AnaliseResult result, int accessibility, int errors, int info, int warning)
+        {
+            result.Message = "Found Issues (";
+            if (accessibility > 0) result.Message += accessibility + " Accessibility Issues;";
+            if (errors > 0) result.Message += errors + " Errors;";
+            if (info > 0) result.Message += info + " Info Messages;";
+            if (warning > 0) result.Message += warning + " Warnings;";
+            result.Message += ")";
+
+            this.Errors += errors;
+            this.Accessibility += accessibility;
+            this.Warnings += warning;
+
+            // Any error on a line makes it an error, else any warning a warning; otherwise
+            // accessibility or info applies.
+            if (errors > 0) result.Type = AnaliseResultType.Error;
+            else if (warning > 0) result.Type = AnaliseResultType.Warning;
+            else if (accessibility > 0) result.Type = AnaliseResultType.Accessibility;
+            else result.Type = AnaliseResultType.Info;
+            this.Add(result);
+        }
+
         public void Analyse(HTTPA_Entries entries)
         {
-            string tempPath = Path.GetTempPath() + "HTTPAReader\\";
+            string tempPath = Path.Combine(Path.GetTempPath(), "HTTPAReader") + Path.DirectorySeparatorChar;
             if (!Directory.Exists(tempPath))
             {
                 Directory.CreateDirectory(tempPath);
             }
-            string tidyPath = Path.GetDirectoryName(Application.ExecutablePath) + "\\JSLint\\";
+            string tidyPath = Path.Combine(Path.GetDirectoryName(Application.ExecutablePath), "JSLint") + Path.DirectorySeparatorChar;
 
             // clean up old file from the temp folder
             if (File.Exists(tempPath + "temp.html")) File.Delete(tempPath + "temp.html");
@@ -95,7 +120,7 @@ namespace HTTPAReader.Analyse
                         string output = pinger.StandardError.ReadToEnd();
                         pinger.WaitForExit();
 
-                        string[] report = output.Split(new String[] { "\r\n" }, StringSplitOptions.None);
+                        string[] report = output.Split(new String[] { "\r\n", "\n" }, StringSplitOptions.None);
                         // -1 marks that no line has been seen yet, so the first report line does
                         // not close an empty result.
                         int currentLine = -1;
@@ -117,25 +142,7 @@ namespace HTTPAReader.Analyse
                                 // and adds its counts to the totals.
                                 if (lineNo != currentLine && currentLine != -1)
                                 {
-                                    result.Message = "Found Issues (";
-                                    if (accessibility > 0) result.Message += accessibility + " Accessibility Issues;";
-                                    if (errors > 0) result.Message += errors + " Errors;";
-                                    if (info > 0) result.Message += info + " Info Messages;";
-                                    if (warning > 0) result.Message += warning + " Warnings;";
-                                    result.Message += ")";
-
-                                    this.Errors += errors;
-                                    this.Accessibility += accessibility;
-                                    this.Warnings += warning;
-
-                                    // A single error or single warning on a line does not set that
-                                    // type; more than one is needed, otherwise accessibility or
-                                    // info applies.
-                                    if (errors > 1) result.Type = AnaliseResultType.Error;
-                                    else if (warning > 1) result.Type = AnaliseResultType.Warning;
-                                    else if (accessibility > 0) result.Type = AnaliseResultType.Accessibility;
-                                    else result.Type = AnaliseResultType.Info;
-                                    this.Add(result);
+                                    AddGroup(result, accessibility, errors, info, warning);
                                 }
 
                                 // Findings on the same line are grouped into one result, so
@@ -164,6 +171,11 @@ namespace HTTPAReader.Analyse
  
                             }
                             Application.DoEvents();
+                        }
+                        // The group of the last line reported has no later line to close it.
+                        if (currentLine != -1)
+                        {
+                            AddGroup(result, accessibility, errors, info, warning);
                         }
 
                     }
