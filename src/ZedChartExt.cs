@@ -86,19 +86,25 @@ namespace HTTPAReader
             zg.Refresh();
         }
 
+        private static GraphPane TimeBarPane(ZedGraphControl zg, string title, string xTitle, string[] labels)
+        {
+            GraphPane pane = zg.GraphPane;
+            pane.CurveList.Clear();
+            pane.Title.Text = title;
+            pane.XAxis.Title.Text = xTitle;
+            pane.YAxis.Title.Text = "Time (ms)";
+            pane.XAxis.Type = AxisType.Text;
+            pane.XAxis.Scale.TextLabels = labels;
+            return pane;
+        }
+
         /// <summary>
         /// A bar per timing phase with its total over all entries: where the load time went.
         /// </summary>
         public static void UpdateLongestChart(ZedGraphControl zg, HTTPA_Entries entries)
         {
             entries.CalculateSummaryData();
-            GraphPane pane = zg.GraphPane;
-            pane.CurveList.Clear();
-            pane.Title.Text = "Time by Phase";
-            pane.XAxis.Title.Text = "Phase";
-            pane.YAxis.Title.Text = "Time (ms)";
-            pane.XAxis.Type = AxisType.Text;
-            pane.XAxis.Scale.TextLabels = HTTPA_Calc_Data.Timing_Labels;
+            GraphPane pane = TimeBarPane(zg, "Time by Phase", "Phase", HTTPA_Calc_Data.Timing_Labels);
             pane.AddBar("Total Time", null, entries.CalculatedData.Timing_Totals, HTTPA_Utils.ColorPairs[2]);
             zg.AxisChange();
             zg.Refresh();
@@ -110,13 +116,7 @@ namespace HTTPAReader
         public static void UpdateSlowestChart(ZedGraphControl zg, HTTPA_Entries entries)
         {
             List<HTTPA_Entry> slowest = entries.Cast<HTTPA_Entry>().OrderByDescending(e => e.time).Take(10).ToList();
-            GraphPane pane = zg.GraphPane;
-            pane.CurveList.Clear();
-            pane.Title.Text = "Slowest Requests";
-            pane.XAxis.Title.Text = "Request";
-            pane.YAxis.Title.Text = "Time (ms)";
-            pane.XAxis.Type = AxisType.Text;
-            pane.XAxis.Scale.TextLabels = slowest.Select(e => HTTPA_Utils.GetURLName(e.request.url)).ToArray();
+            GraphPane pane = TimeBarPane(zg, "Slowest Requests", "Request", slowest.Select(e => HTTPA_Utils.GetURLName(e.request.url)).ToArray());
             pane.XAxis.Scale.FontSpec.Angle = 90;
             pane.AddBar("Time", null, slowest.Select(e => e.time).ToArray(), HTTPA_Utils.ColorPairs[8]);
             zg.AxisChange();
