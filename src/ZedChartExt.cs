@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Drawing;
 using System.Linq;
 using ZedGraph;
 
@@ -30,10 +29,11 @@ namespace HTTPAReader
         public static void UpdateDOTChart(GraphPane pane, HTTPA_Entries entries, double time, DateTime startedAt)
         {
             HTTPA_Calc_Data data = entries.CalculatedData;
-            List<HTTPA_Entry> ordered = entries.Cast<HTTPA_Entry>()
-                .OrderBy(e => e.started.Subtract(startedAt).TotalMilliseconds + e.time).ToList();
-            double totalIn = ordered.Sum(e => Bytes(e.response.headerSize, e.response.bodySize));
-            double totalOut = ordered.Sum(e => Bytes(e.request.headerSize, e.request.bodySize));
+            var ordered = entries.Cast<HTTPA_Entry>()
+                .Select(e => new { Entry = e, End = e.started.Subtract(startedAt).TotalMilliseconds + e.time })
+                .OrderBy(p => p.End).ToList();
+            double totalIn = ordered.Sum(p => Bytes(p.Entry.response.headerSize, p.Entry.response.bodySize));
+            double totalOut = ordered.Sum(p => Bytes(p.Entry.request.headerSize, p.Entry.request.bodySize));
             double runIn = 0, runOut = 0, runCache = 0;
 
             data.DataOverTime_X = new double[ordered.Count];
@@ -42,7 +42,7 @@ namespace HTTPAReader
             data.DataOverTime_YCache = new double[ordered.Count];
             for (int i = 0; i < ordered.Count; i++)
             {
-                HTTPA_Entry e = ordered[i];
+                HTTPA_Entry e = ordered[i].Entry;
                 double bytesIn = Bytes(e.response.headerSize, e.response.bodySize);
                 runIn += bytesIn;
                 runOut += Bytes(e.request.headerSize, e.request.bodySize);
@@ -51,7 +51,7 @@ namespace HTTPAReader
                 {
                     runCache += bytesIn;
                 }
-                data.DataOverTime_X[i] = Fraction(e.started.Subtract(startedAt).TotalMilliseconds + e.time, time);
+                data.DataOverTime_X[i] = Fraction(ordered[i].End, time);
                 data.DataOverTime_YIn[i] = Fraction(runIn, totalIn);
                 data.DataOverTime_YOut[i] = Fraction(runOut, totalOut);
                 data.DataOverTime_YCache[i] = Fraction(runCache, totalIn);
