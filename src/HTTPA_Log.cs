@@ -408,10 +408,7 @@ namespace HTTPAReader
                                     DebugLocation = "Request for Entry " + (this.entries.Count + 1);
                                     Entry.request.method = GetStringField(JSON_Entry["request"], "method");
                                     Entry.request.url = GetStringField(JSON_Entry["request"], "url");
-                                    // This field is cast directly instead of using GetStringField,
-                                    // so a missing httpVersion throws and abandons the rest of
-                                    // this request.
-                                    Entry.request.httpVersion = (String)JSON_Entry["request"]["httpVersion"];
+                                    Entry.request.httpVersion = GetStringField(JSON_Entry["request"], "httpVersion");
                                     Entry.request.headerSize = GetDblField(JSON_Entry["request"], "headersSize");
                                     Entry.request.bodySize = GetDblField(JSON_Entry["request"], "bodySize");
 
@@ -682,9 +679,8 @@ namespace HTTPAReader
 
             //Finished
             TimeSpan Time = DateTime.Now - StartTime;
-            // Seconds is the seconds part only, not the total. For example a 75 second import
-            // reports 15.
-            int Seconds = Time.Seconds;
+            // Whole seconds of the total, so a 75 second import reports 75.
+            int Seconds = (int)Time.TotalSeconds;
             errors.Add(
                 new HTTPA_Error(HTTPA_ErrorLevel.Summary,
                     0,

@@ -13,7 +13,7 @@ namespace HTTPAReader
             // This happens when the query follows the last slash directly. A null URL throws here.
             if (URL.StartsWith("?"))
                 URL = "(Unknown)"; //If no page is found, gives a name   
-            if (URL.IndexOf("?") > 1) //Finds, and indicates the presence of, query parameters   
+            if (URL.IndexOf("?") > 0) //Finds, and indicates the presence of, query parameters   
                 URL = URL.Substring(0, URL.IndexOf("?")) + " (Parameters)";
 
             return URL;

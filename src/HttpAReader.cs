@@ -22,7 +22,7 @@ namespace HTTPAReader
 		public Color FontColor = Color.Black;
 		/// <summary>
 		/// Each instance gets its own default Pen, which holds a GDI+ handle; the full constructors
-		/// replace it with the caller's pen without disposing this one.
+		/// dispose it before taking the caller's pen.
 		/// </summary>
 		public Pen Border = new Pen(Color.Blue);
 		public int x1;
@@ -45,6 +45,7 @@ namespace HTTPAReader
 			this.Seconds = pSeconds;
 			this.FillStart = pFillStart;
 			this.FillEnd = pFillEnd;
+			this.Border.Dispose();
 			this.Border = pBorder;
 			this.Caption = pCaption;
 			this.FontColor = pfontColor;
@@ -54,6 +55,7 @@ namespace HTTPAReader
 			this.Seconds = ts.TotalSeconds;
 			this.FillStart = pFillStart;
 			this.FillEnd = pFillEnd;
+			this.Border.Dispose();
 			this.Border = pBorder;
 			this.Caption = pCaption;
 			this.FontColor = pfontColor;

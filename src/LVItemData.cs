@@ -32,12 +32,15 @@ namespace HTTPAReader
                     // pColPairs holds two colors per fill index (top and bottom of the gradient),
                     // so it needs at least 2 * FillIndex + 2 entries.
                     LinearGradientBrush b = new LinearGradientBrush(new Point(10, bounds.Y), new Point(10, bounds.Y + bounds.Height + 4), pColPairs[this[i].FillIndex * 2], pColPairs[this[i].FillIndex * 2 + 1]);
+                    Pen border = new Pen(pBorders[this[i].FillIndex], 1);
                     g.FillRectangle(b, y, bounds.Y + 2, width, bounds.Height - 4);
                     g.DrawRectangle(
-                        new Pen(pBorders[this[i].FillIndex], 1),
+                        border,
                         y, bounds.Y + 2, width,
                         bounds.Height - 4
                         );
+                    border.Dispose();
+                    b.Dispose();
                 }
             }
             for (int i = 0; i < lines.Length; i++)
@@ -47,6 +50,7 @@ namespace HTTPAReader
                 // index.
                 if (lines[i] > 0 && i < pLineColors.Length)
                 {
+                    p.Dispose();
                     p = new Pen(pLineColors[i]);
                 }
                 // Lines at zero or below are still drawn, at or left of the row's start.
@@ -58,6 +62,7 @@ namespace HTTPAReader
                     Convert.ToInt32(bounds.X + lines[i] * (bounds.Width - 2)),
                     bounds.Y + bounds.Height
                     );
+                p.Dispose();
             }
         }
 

@@ -12,7 +12,7 @@ namespace HTTPAReader
     public class OrientedTextLabel : Label
     {
         private double rotationAngle;
-        private String text;
+        private String text = String.Empty;
         private Orientation textOrientation;
         private Direction textDirection;
 
@@ -145,7 +145,7 @@ namespace HTTPAReader
                             // width, so 8 characters sit 45 degrees apart.
                             g.TranslateTransform((float)(radius * (1.0 - Math.Cos(2.0 * Math.PI / (float)text.Length * (float)i + rotationAngle / 180.0 * Math.PI))),
                                 (float)(radius * (1.0 - Math.Sin(2.0 * Math.PI / (float)text.Length * (float)i + rotationAngle / 180.0 * Math.PI))));
-                            g.RotateTransform(-90f + (float)rotationAngle + ((360 / text.Length) * i));
+                            g.RotateTransform(-90f + (float)rotationAngle + ((360f / text.Length) * i));
                             g.DrawString(text[i].ToString(), this.Font, foreBrush, 0.0f, 0.0f);
                             g.ResetTransform();
                         }
@@ -156,7 +156,7 @@ namespace HTTPAReader
                         {
                             g.TranslateTransform((float)(radius * (1.0 - Math.Cos(2.0 * Math.PI / (float)text.Length * (float)i + rotationAngle / 180.0 * Math.PI))),
                                 (float)(radius * (1.0 + Math.Sin(2.0 * Math.PI / (float)text.Length * (float)i + rotationAngle / 180.0 * Math.PI))));
-                            g.RotateTransform(-90f - (float)rotationAngle - ((360 / text.Length) * i));
+                            g.RotateTransform(-90f - (float)rotationAngle - ((360f / text.Length) * i));
                             g.DrawString(text[i].ToString(), this.Font, foreBrush, 0.0f, 0.0f);
                             g.ResetTransform();
                         }
@@ -177,7 +177,8 @@ namespace HTTPAReader
                 default:
                     break;
             }
-
+            foreBrush.Dispose();
+            f.Dispose();
         }
     }
 }

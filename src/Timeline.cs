@@ -66,11 +66,17 @@ namespace HTTPAReader
 
                 g.FillRectangle(b, rItem);
                 g.DrawRectangle(Items[i].Border, rItem);
+                Font CaptionFont = new Font("Arial", 8, FontStyle.Regular);
+                SolidBrush CaptionBrush = new SolidBrush(Items[i].FontColor);
                 g.DrawString(Items[i].Caption,
-                    new Font("Arial", 8, FontStyle.Regular),
-                    new SolidBrush(Items[i].FontColor),
+                    CaptionFont,
+                    CaptionBrush,
                     new RectangleF(new PointF(Items[i].x1 + 2, this.Height / 2 - 8), new SizeF(Items[i].x2 - Items[i].x1 - 4, 16)),
                     Format);
+                CaptionBrush.Dispose();
+                CaptionFont.Dispose();
+                Format.Dispose();
+                b.Dispose();
             }
         }
 

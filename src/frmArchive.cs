@@ -322,7 +322,10 @@ namespace HTTPAReader
                 StringFormat sf = new StringFormat();
                 sf.FormatFlags = StringFormatFlags.NoWrap;
                 sf.Trimming = StringTrimming.EllipsisCharacter;
-                e.Graphics.DrawString(e.SubItem.Text, e.SubItem.Font, new SolidBrush(e.SubItem.ForeColor), new Rectangle(e.SubItem.Bounds.Location.X + OffsetX, e.SubItem.Bounds.Location.Y, lvContent.Columns[e.ColumnIndex].Width - OffsetX, e.SubItem.Bounds.Size.Height), sf);
+                SolidBrush TextBrush = new SolidBrush(e.SubItem.ForeColor);
+                e.Graphics.DrawString(e.SubItem.Text, e.SubItem.Font, TextBrush, new Rectangle(e.SubItem.Bounds.Location.X + OffsetX, e.SubItem.Bounds.Location.Y, lvContent.Columns[e.ColumnIndex].Width - OffsetX, e.SubItem.Bounds.Size.Height), sf);
+                TextBrush.Dispose();
+                sf.Dispose();
             }
         }
 
@@ -784,7 +787,7 @@ namespace HTTPAReader
                 {
                     if (i > 0)
                         sb.Append(",");
-                    sb.Append("\"" + lv.Columns[i].Text + "\"");
+                    sb.Append("\"" + lv.Columns[i].Text.Replace("\"", "\"\"") + "\"");
                 }
                 sb.Append("\n");
             }
@@ -843,7 +846,7 @@ namespace HTTPAReader
                     {
                         if (j > 0)
                             sb.Append(",");
-                        sb.Append("\"" + lv.Items[i].SubItems[j].Text + "\"");
+                        sb.Append("\"" + lv.Items[i].SubItems[j].Text.Replace("\"", "\"\"") + "\"");
                     }
 
                     if (Format == 4)
@@ -923,6 +926,7 @@ namespace HTTPAReader
         private void cmdCheck_Click(object sender, EventArgs e)
         {
             lvChecks.Items.Clear();
+            lCheckFiltered.Clear();
             cmdCheck.Enabled = false;
             pbCheck.Visible = true;
             lblCheck.Text = "Analysing JavaScript...";

@@ -117,6 +117,7 @@ namespace HTTPAReader.Analyse
             // the child and WaitForExit would never return.
             string output = pinger.StandardOutput.ReadToEnd();
             pinger.WaitForExit();
+            pinger.Dispose();
 
             string[] reportLines = output.Split(new String[] { "\r\n", "\n" }, StringSplitOptions.None);
 

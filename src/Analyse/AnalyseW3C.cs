@@ -119,6 +119,7 @@ namespace HTTPAReader.Analyse
                         // waiting for exit.
                         string output = pinger.StandardError.ReadToEnd();
                         pinger.WaitForExit();
+                        pinger.Dispose();
 
                         string[] report = output.Split(new String[] { "\r\n", "\n" }, StringSplitOptions.None);
                         // -1 marks that no line has been seen yet, so the first report line does

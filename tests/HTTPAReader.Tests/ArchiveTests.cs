@@ -112,6 +112,23 @@ namespace HTTPAReader.Tests
         }
 
         [Fact]
+        public void CopyAllAsCsvDoublesTheQuotesInsideACell()
+        {
+            using (var main = new frmMain())
+            {
+                frmArchive frm = Open(main, "two-pages.har");
+                Get<ListView>(frm, "lvContent").Items[3].Selected = true;
+                Get<TabControl>(frm, "tcDetail").SelectedTab = Get<TabPage>(frm, "tpResp");
+                Application.DoEvents();
+                frm.ActiveControl = Get<ListView>(frm, "lvResponse");
+
+                Call(frm, "mnuCopyAllCSV_Click", null, EventArgs.Empty);
+
+                Assert.Contains("\n\"ETag\",\"\"\"abc\"\"\"\n", Clipboard.GetText());
+            }
+        }
+
+        [Fact]
         public void DoubleClickingARowShowsItsText()
         {
             using (var main = new frmMain())

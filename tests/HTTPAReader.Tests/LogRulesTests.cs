@@ -50,9 +50,9 @@ namespace HTTPAReader.Tests
 
             HTTPA_Entry entry = Assert.Single(log.entries.Cast<HTTPA_Entry>());
             Assert.Equal("http://x.test/a", entry.request.url);
-            Assert.Empty(entry.request.headers);
+            Assert.Equal("v", Assert.Single(entry.request.headers.Cast<HTTPA_Header>()).value);
             Assert.Equal(404, entry.response.status);
-            Assert.Contains(log.errors.Cast<HTTPA_Error>(), e => e.level == HTTPA_ErrorLevel.Warning && e.code == 401);
+            Assert.Contains(log.errors.Cast<HTTPA_Error>(), e => e.level == HTTPA_ErrorLevel.Warning && e.code == 200 && e.message.Contains("String : Field : httpVersion"));
         }
 
         [Fact]

@@ -31,6 +31,16 @@ namespace HTTPAReader.Tests
         }
 
         [Fact]
+        public void CaptionPaintsAlongAnArcBeforeAnyTextIsSet()
+        {
+            using (var label = new OrientedTextLabel { TextOrientation = Orientation.Arc })
+            using (var bitmap = new Bitmap(label.Width, label.Height))
+            {
+                label.DrawToBitmap(bitmap, label.ClientRectangle);
+            }
+        }
+
+        [Fact]
         public void PostDataIsReadAsOneObjectAndShownOnTheRequestTab()
         {
             using (var main = new frmMain())
