@@ -294,7 +294,7 @@ namespace HTTPAReader
             HTTPA_PostDataItem PostDataItem;
             JsonData JSON_RequestCookie;
             JsonData JSON_RequestHeader;
-            JsonData JSON_Header;
+            JsonData JSON_QueryString;
             JsonData JSON_Node;
 
             JsonData JSON_Response;
@@ -451,13 +451,11 @@ namespace HTTPAReader
                                     {
                                         foreach (JsonData JSON_QS in (JsonData)JSON_Entry["request"]["queryString"])
                                         {
-                                            // The variable name says header, but it holds a query
-                                            // string item.
-                                            JSON_Header = JSON_QS;
+                                            JSON_QueryString = JSON_QS;
                                             DebugLocation = "Request for Entry " + (this.entries.Count + 1) + "; QueryString " + (Entry.request.querystrings.Count + 1);
                                             QueryString = new HTTPA_Querystring();
-                                            QueryString.name = GetStringField(JSON_Header, "name");
-                                            QueryString.value = GetStringField(JSON_Header, "value");
+                                            QueryString.name = GetStringField(JSON_QueryString, "name");
+                                            QueryString.value = GetStringField(JSON_QueryString, "value");
                                             Entry.request.querystrings.Add(QueryString);
                                         }
                                     }
@@ -678,9 +676,9 @@ namespace HTTPAReader
             }
 
             //Finished
-            TimeSpan Time = DateTime.Now - StartTime;
+            TimeSpan ImportTime = DateTime.Now - StartTime;
             // Whole seconds of the total, so a 75 second import reports 75.
-            int Seconds = (int)Time.TotalSeconds;
+            int Seconds = (int)ImportTime.TotalSeconds;
             errors.Add(
                 new HTTPA_Error(HTTPA_ErrorLevel.Summary,
                     0,

@@ -22,8 +22,7 @@ namespace HTTPAReader
             double xOffset = bounds.Width * x;
             for (int i = 0; i < this.Count; i++)
             {
-                // Despite its name, y holds the horizontal left edge of the bar.
-                int y = Convert.ToInt32(bounds.X + (Math.Floor(xOffset + (this[i].x * bounds.Width))));
+                int left = Convert.ToInt32(bounds.X + (Math.Floor(xOffset + (this[i].x * bounds.Width))));
                 int width =
                     Convert.ToInt32(
                         Math.Floor((this[i].width * (bounds.Width - 2))));
@@ -33,10 +32,10 @@ namespace HTTPAReader
                     // so it needs at least 2 * FillIndex + 2 entries.
                     LinearGradientBrush b = new LinearGradientBrush(new Point(10, bounds.Y), new Point(10, bounds.Y + bounds.Height + 4), pColPairs[this[i].FillIndex * 2], pColPairs[this[i].FillIndex * 2 + 1]);
                     Pen border = new Pen(pBorders[this[i].FillIndex], 1);
-                    g.FillRectangle(b, y, bounds.Y + 2, width, bounds.Height - 4);
+                    g.FillRectangle(b, left, bounds.Y + 2, width, bounds.Height - 4);
                     g.DrawRectangle(
                         border,
-                        y, bounds.Y + 2, width,
+                        left, bounds.Y + 2, width,
                         bounds.Height - 4
                         );
                     border.Dispose();

@@ -683,8 +683,8 @@ namespace HTTPAReader
             {
                 if (lvContent.SelectedItems.Count == 1)
                 {
-                    ListViewItem i = lvContent.SelectedItems[0];
-                    Clipboard.SetText(i.Text + "\r\nStatus = " + i.SubItems[1].Text + "\r\nSize = " + i.SubItems[2].Text + "\r\nTime = " + i.SubItems[3].Text, TextDataFormat.Text);
+                    ListViewItem item = lvContent.SelectedItems[0];
+                    Clipboard.SetText(item.Text + "\r\nStatus = " + item.SubItems[1].Text + "\r\nSize = " + item.SubItems[2].Text + "\r\nTime = " + item.SubItems[3].Text, TextDataFormat.Text);
                 }
             }
             else
@@ -757,10 +757,10 @@ namespace HTTPAReader
         {
             if (lvContent.SelectedItems.Count == 1)
             {
-                ListViewItem i = lvContent.SelectedItems[0];
-                string Res = i.Text + "\r\nStatus = " + i.SubItems[1].Text + "\r\nSize = " + i.SubItems[2].Text + "\r\nTime = " + i.SubItems[3].Text;
+                ListViewItem item = lvContent.SelectedItems[0];
+                string Res = item.Text + "\r\nStatus = " + item.SubItems[1].Text + "\r\nSize = " + item.SubItems[2].Text + "\r\nTime = " + item.SubItems[3].Text;
                 frmTextView frm = new frmTextView();
-                frm.ShowText(i.Text, Res, this);
+                frm.ShowText(item.Text, Res, this);
             }
         }
 

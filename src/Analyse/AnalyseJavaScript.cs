@@ -104,20 +104,20 @@ namespace HTTPAReader.Analyse
 
 
             // Next start the Javascript parser...
-            Process pinger = new Process();
-            pinger.StartInfo.WorkingDirectory = JSLintPath;
-            pinger.StartInfo.FileName = JSLintPath + "jsl.exe";
-            pinger.StartInfo.Arguments = "conf \"" + tempPath + "httpar.conf\"";
-            pinger.StartInfo.RedirectStandardOutput = true;
-            pinger.StartInfo.UseShellExecute = false;
-            pinger.StartInfo.CreateNoWindow = true; // Don't show a window for this..
-            pinger.StartInfo.WindowStyle = ProcessWindowStyle.Hidden; // and NO window style at all ..  (will also hide titlebar)
-            pinger.Start();
+            Process lint = new Process();
+            lint.StartInfo.WorkingDirectory = JSLintPath;
+            lint.StartInfo.FileName = JSLintPath + "jsl.exe";
+            lint.StartInfo.Arguments = "conf \"" + tempPath + "httpar.conf\"";
+            lint.StartInfo.RedirectStandardOutput = true;
+            lint.StartInfo.UseShellExecute = false;
+            lint.StartInfo.CreateNoWindow = true; // Don't show a window for this..
+            lint.StartInfo.WindowStyle = ProcessWindowStyle.Hidden; // and NO window style at all ..  (will also hide titlebar)
+            lint.Start();
             // Output is read to the end before waiting, otherwise a full output pipe could block
             // the child and WaitForExit would never return.
-            string output = pinger.StandardOutput.ReadToEnd();
-            pinger.WaitForExit();
-            pinger.Dispose();
+            string output = lint.StandardOutput.ReadToEnd();
+            lint.WaitForExit();
+            lint.Dispose();
 
             string[] reportLines = output.Split(new String[] { "\r\n", "\n" }, StringSplitOptions.None);
 

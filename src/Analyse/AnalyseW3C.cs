@@ -104,22 +104,22 @@ namespace HTTPAReader.Analyse
                         sw.Close();
 
                         // run TIDY on the file in the Temp folder
-                        Process pinger = new Process();
-                        pinger.StartInfo.WorkingDirectory = tidyPath;
-                        pinger.StartInfo.FileName = tidyPath + "tidy.exe";
+                        Process tidy = new Process();
+                        tidy.StartInfo.WorkingDirectory = tidyPath;
+                        tidy.StartInfo.FileName = tidyPath + "tidy.exe";
                         // Access level 3 asks tidy for its full set of accessibility checks
                         // alongside errors.
-                        pinger.StartInfo.Arguments = " -errors -access 3 \"" + tempPath + "temp.html\"";
-                        pinger.StartInfo.RedirectStandardError = true;
-                        pinger.StartInfo.UseShellExecute = false;
-                        pinger.StartInfo.CreateNoWindow = true; // Don't show a window for this..
-                        pinger.StartInfo.WindowStyle = ProcessWindowStyle.Hidden; // and NO window style at all ..  (will also hide titlebar)
-                        pinger.Start();
+                        tidy.StartInfo.Arguments = " -errors -access 3 \"" + tempPath + "temp.html\"";
+                        tidy.StartInfo.RedirectStandardError = true;
+                        tidy.StartInfo.UseShellExecute = false;
+                        tidy.StartInfo.CreateNoWindow = true; // Don't show a window for this..
+                        tidy.StartInfo.WindowStyle = ProcessWindowStyle.Hidden; // and NO window style at all ..  (will also hide titlebar)
+                        tidy.Start();
                         // Tidy writes its findings to standard error, which is read fully before
                         // waiting for exit.
-                        string output = pinger.StandardError.ReadToEnd();
-                        pinger.WaitForExit();
-                        pinger.Dispose();
+                        string output = tidy.StandardError.ReadToEnd();
+                        tidy.WaitForExit();
+                        tidy.Dispose();
 
                         string[] report = output.Split(new String[] { "\r\n", "\n" }, StringSplitOptions.None);
                         // -1 marks that no line has been seen yet, so the first report line does
