@@ -52,9 +52,9 @@ namespace HTTPAReader
             this.mnuCopyAllHTML = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuCopyAllTable = new System.Windows.Forms.ToolStripMenuItem();
             this.imgListSeq = new System.Windows.Forms.ImageList(this.components);
-            this.button1 = new System.Windows.Forms.Button();
+            this.cmdToggleContent = new System.Windows.Forms.Button();
             this.timeline = new HTTPAReader.Timeline();
-            this.panel1 = new System.Windows.Forms.Panel();
+            this.pnlDetail = new System.Windows.Forms.Panel();
             this.tcDetail = new System.Windows.Forms.TabControl();
             this.tpGeneral = new System.Windows.Forms.TabPage();
             this.lvGeneral = new System.Windows.Forms.ListView();
@@ -77,7 +77,7 @@ namespace HTTPAReader
             this.columnHeader7 = new System.Windows.Forms.ColumnHeader();
             this.columnHeader8 = new System.Windows.Forms.ColumnHeader();
             this.imglForm = new System.Windows.Forms.ImageList(this.components);
-            this.panel2 = new System.Windows.Forms.Panel();
+            this.pnlSelected = new System.Windows.Forms.Panel();
             this.pbIcon = new System.Windows.Forms.PictureBox();
             this.tpDOTChart = new System.Windows.Forms.TabPage();
             this.zgDOT = new ZedGraph.ZedGraphControl();
@@ -109,14 +109,14 @@ namespace HTTPAReader
             this.tcData.SuspendLayout();
             this.tpSeq.SuspendLayout();
             this.mnuLVMain.SuspendLayout();
-            this.panel1.SuspendLayout();
+            this.pnlDetail.SuspendLayout();
             this.tcDetail.SuspendLayout();
             this.tpGeneral.SuspendLayout();
             this.tpTimings.SuspendLayout();
             this.tpReq.SuspendLayout();
             this.tpResp.SuspendLayout();
             this.tpCache.SuspendLayout();
-            this.panel2.SuspendLayout();
+            this.pnlSelected.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.pbIcon)).BeginInit();
             this.tpDOTChart.SuspendLayout();
             this.tpSizeChart.SuspendLayout();
@@ -161,9 +161,9 @@ namespace HTTPAReader
             this.tcData.TabIndex = 2;
 
             this.tpSeq.Controls.Add(this.lvContent);
-            this.tpSeq.Controls.Add(this.button1);
+            this.tpSeq.Controls.Add(this.cmdToggleContent);
             this.tpSeq.Controls.Add(this.timeline);
-            this.tpSeq.Controls.Add(this.panel1);
+            this.tpSeq.Controls.Add(this.pnlDetail);
             this.tpSeq.ImageIndex = 9;
             this.tpSeq.Location = new System.Drawing.Point(4, 23);
             this.tpSeq.Name = "tpSeq";
@@ -275,17 +275,17 @@ namespace HTTPAReader
             this.imgListSeq.Images.SetKeyName(11, "page_text.gif");
             this.imgListSeq.Images.SetKeyName(12, "file_acrobat.gif");
 
-            this.button1.BackColor = System.Drawing.Color.Transparent;
-            this.button1.Dock = System.Windows.Forms.DockStyle.Bottom;
-            this.button1.FlatStyle = System.Windows.Forms.FlatStyle.Popup;
-            this.button1.Font = new System.Drawing.Font("Microsoft Sans Serif", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.button1.Location = new System.Drawing.Point(3, 56);
-            this.button1.Name = "button1";
-            this.button1.Size = new System.Drawing.Size(717, 14);
-            this.button1.TabIndex = 6;
-            this.button1.Text = "ˆ";
-            this.button1.UseVisualStyleBackColor = false;
-            this.button1.Click += new System.EventHandler(this.button1_Click);
+            this.cmdToggleContent.BackColor = System.Drawing.Color.Transparent;
+            this.cmdToggleContent.Dock = System.Windows.Forms.DockStyle.Bottom;
+            this.cmdToggleContent.FlatStyle = System.Windows.Forms.FlatStyle.Popup;
+            this.cmdToggleContent.Font = new System.Drawing.Font("Microsoft Sans Serif", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.cmdToggleContent.Location = new System.Drawing.Point(3, 56);
+            this.cmdToggleContent.Name = "cmdToggleContent";
+            this.cmdToggleContent.Size = new System.Drawing.Size(717, 14);
+            this.cmdToggleContent.TabIndex = 6;
+            this.cmdToggleContent.Text = "ˆ";
+            this.cmdToggleContent.UseVisualStyleBackColor = false;
+            this.cmdToggleContent.Click += new System.EventHandler(this.cmdToggleContent_Click);
 
             this.timeline.BackColor = System.Drawing.Color.Azure;
             this.timeline.ContextMenuStrip = this.mnuCopy2;
@@ -295,17 +295,17 @@ namespace HTTPAReader
             this.timeline.Size = new System.Drawing.Size(717, 29);
             this.timeline.TabIndex = 5;
 
-            this.panel1.BackColor = System.Drawing.Color.MintCream;
-            this.panel1.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.panel1.Controls.Add(this.tcDetail);
-            this.panel1.Controls.Add(this.panel2);
-            this.panel1.Dock = System.Windows.Forms.DockStyle.Bottom;
-            this.panel1.Location = new System.Drawing.Point(3, 99);
-            this.panel1.MinimumSize = new System.Drawing.Size(642, 210);
-            this.panel1.Name = "panel1";
-            this.panel1.Padding = new System.Windows.Forms.Padding(5);
-            this.panel1.Size = new System.Drawing.Size(717, 210);
-            this.panel1.TabIndex = 4;
+            this.pnlDetail.BackColor = System.Drawing.Color.MintCream;
+            this.pnlDetail.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.pnlDetail.Controls.Add(this.tcDetail);
+            this.pnlDetail.Controls.Add(this.pnlSelected);
+            this.pnlDetail.Dock = System.Windows.Forms.DockStyle.Bottom;
+            this.pnlDetail.Location = new System.Drawing.Point(3, 99);
+            this.pnlDetail.MinimumSize = new System.Drawing.Size(642, 210);
+            this.pnlDetail.Name = "pnlDetail";
+            this.pnlDetail.Padding = new System.Windows.Forms.Padding(5);
+            this.pnlDetail.Size = new System.Drawing.Size(717, 210);
+            this.pnlDetail.TabIndex = 4;
 
             this.tcDetail.ContextMenuStrip = this.mnuLVMain;
             this.tcDetail.Controls.Add(this.tpGeneral);
@@ -546,13 +546,13 @@ namespace HTTPAReader
             this.imglForm.Images.SetKeyName(12, "chart_bar.png");
             this.imglForm.Images.SetKeyName(13, "tick.png");
 
-            this.panel2.BackColor = System.Drawing.Color.LemonChiffon;
-            this.panel2.Controls.Add(this.pbIcon);
-            this.panel2.Dock = System.Windows.Forms.DockStyle.Left;
-            this.panel2.Location = new System.Drawing.Point(5, 5);
-            this.panel2.Name = "panel2";
-            this.panel2.Size = new System.Drawing.Size(46, 198);
-            this.panel2.TabIndex = 1;
+            this.pnlSelected.BackColor = System.Drawing.Color.LemonChiffon;
+            this.pnlSelected.Controls.Add(this.pbIcon);
+            this.pnlSelected.Dock = System.Windows.Forms.DockStyle.Left;
+            this.pnlSelected.Location = new System.Drawing.Point(5, 5);
+            this.pnlSelected.Name = "pnlSelected";
+            this.pnlSelected.Size = new System.Drawing.Size(46, 198);
+            this.pnlSelected.TabIndex = 1;
 
             this.pbIcon.Dock = System.Windows.Forms.DockStyle.Top;
             this.pbIcon.Location = new System.Drawing.Point(0, 0);
@@ -842,14 +842,14 @@ namespace HTTPAReader
             this.tcData.ResumeLayout(false);
             this.tpSeq.ResumeLayout(false);
             this.mnuLVMain.ResumeLayout(false);
-            this.panel1.ResumeLayout(false);
+            this.pnlDetail.ResumeLayout(false);
             this.tcDetail.ResumeLayout(false);
             this.tpGeneral.ResumeLayout(false);
             this.tpTimings.ResumeLayout(false);
             this.tpReq.ResumeLayout(false);
             this.tpResp.ResumeLayout(false);
             this.tpCache.ResumeLayout(false);
-            this.panel2.ResumeLayout(false);
+            this.pnlSelected.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.pbIcon)).EndInit();
             this.tpDOTChart.ResumeLayout(false);
             this.tpSizeChart.ResumeLayout(false);
@@ -885,9 +885,9 @@ namespace HTTPAReader
         private System.Windows.Forms.ImageList imgListSeq;
         private System.Windows.Forms.ColumnHeader colTime;
         private Timeline timeline;
-        private System.Windows.Forms.Panel panel1;
+        private System.Windows.Forms.Panel pnlDetail;
         private System.Windows.Forms.ImageList imglForm;
-        private System.Windows.Forms.Panel panel2;
+        private System.Windows.Forms.Panel pnlSelected;
         private System.Windows.Forms.PictureBox pbIcon;
         private System.Windows.Forms.TabControl tcDetail;
         private System.Windows.Forms.TabPage tpGeneral;
@@ -901,7 +901,7 @@ namespace HTTPAReader
         private System.Windows.Forms.ContextMenuStrip mnuLVMain;
         private System.Windows.Forms.ToolStripMenuItem mnuCopy;
         private System.Windows.Forms.ToolStripMenuItem mnuCopyAll;
-        private System.Windows.Forms.Button button1;
+        private System.Windows.Forms.Button cmdToggleContent;
         private System.Windows.Forms.ListView lvRequest;
         private System.Windows.Forms.ColumnHeader columnHeader1;
         private System.Windows.Forms.ColumnHeader columnHeader2;

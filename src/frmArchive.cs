@@ -33,7 +33,7 @@ namespace HTTPAReader
         public frmArchive()
         {
             InitializeComponent();
-            panel2.Controls.Add(lblSelected);
+            pnlSelected.Controls.Add(lblSelected);
             lblSelected.Dock = DockStyle.Fill;
             lblSelected.RotationAngle = 270;
             lblSelected.TextOrientation = Orientation.Rotate;
@@ -707,37 +707,37 @@ namespace HTTPAReader
         /// back of the z-order. Each SendToBack therefore makes that control dock earlier, and the
         /// last one sent back becomes the outermost.
         /// </summary>
-        private void button1_Click(object sender, EventArgs e)
+        private void cmdToggleContent_Click(object sender, EventArgs e)
         {
             if (HideContent == true)
             {
-                button1.Dock = DockStyle.Bottom;
+                cmdToggleContent.Dock = DockStyle.Bottom;
                 timeline.Dock = DockStyle.Bottom;
-                panel1.Dock = DockStyle.Bottom;
+                pnlDetail.Dock = DockStyle.Bottom;
                 lvContent.Show();
                 HideContent = false;
                 // The caret glyph shows which way the next click moves the panel.
-                button1.Text = "ˆ";
-                // The final order docks panel1 at the very bottom, then timeline and button1 above
-                // it, and lvContent fills what remains.
+                cmdToggleContent.Text = "ˆ";
+                // The final order docks pnlDetail at the very bottom, then timeline and
+                // cmdToggleContent above it, and lvContent fills what remains.
                 lvContent.SendToBack();
-                button1.SendToBack();
+                cmdToggleContent.SendToBack();
                 timeline.SendToBack();
-                panel1.SendToBack();
+                pnlDetail.SendToBack();
             }
             else
             {
                 lvContent.Hide();
-                button1.Dock = DockStyle.Top;
+                cmdToggleContent.Dock = DockStyle.Top;
                 timeline.Dock = DockStyle.Top;
-                panel1.Dock = DockStyle.Fill;
-                // Here button1 ends furthest back, so it docks first at the top, the timeline sits
-                // below it, and panel1 fills the rest.
-                panel1.SendToBack();
+                pnlDetail.Dock = DockStyle.Fill;
+                // Here cmdToggleContent ends furthest back, so it docks first at the top, the
+                // timeline sits below it, and pnlDetail fills the rest.
+                pnlDetail.SendToBack();
                 timeline.SendToBack();
-                button1.SendToBack();
+                cmdToggleContent.SendToBack();
                 HideContent = true;
-                button1.Text = "ˇ";
+                cmdToggleContent.Text = "ˇ";
             }
         }
 
