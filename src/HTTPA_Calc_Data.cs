@@ -19,7 +19,7 @@ namespace HTTPAReader
         /// <summary>
         /// The total time, sorted by Timing_Labels tag
         /// </summary>
-        public double[] Timing_Totals = new double[6];
+        public double[] Timing_Totals = new double[Timing_Labels.Length];
 
         /// <summary>
         /// The total time, for all tags, applicable for the given frame
