@@ -95,8 +95,7 @@ namespace HTTPAReader
 
         /// <summary>
         /// Integer and long values are widened to double first, because casting an integer node
-        /// straight to double fails. The unguarded block after the long check acts as the else
-        /// branch for real numbers.
+        /// straight to double fails.
         /// </summary>
         private Double GetDblField(JsonData Data, String Key, Boolean Optional)
         {
@@ -110,6 +109,7 @@ namespace HTTPAReader
                 {
                     return Convert.ToDouble((Int64)Data[Key]);
                 }
+                else
                 {
                     return (Double)Data[Key];
                 }
@@ -281,21 +281,14 @@ namespace HTTPAReader
 
             //Parse Data
             fileName = System.IO.Path.GetFullPath(Filename);
-            JsonData JSON_Page;
             HTTPA_Page Page;
-            JsonData JSON_Entry;
             HTTPA_Entry Entry;
             HTTPA_Cookie Cookie;
             HTTPA_Header Header;
             HTTPA_Querystring QueryString;
             JsonData JSON_PostData;
             HTTPA_PostData PostData;
-            JsonData JSON_PostDataItem;
             HTTPA_PostDataItem PostDataItem;
-            JsonData JSON_RequestCookie;
-            JsonData JSON_RequestHeader;
-            JsonData JSON_QueryString;
-            JsonData JSON_Node;
 
             JsonData JSON_Response;
             JsonData JSON_Content;
@@ -324,9 +317,8 @@ namespace HTTPAReader
                 {
                     if (IsValidJson(JSONData["log"], "pages"))
                     {
-                        foreach (JsonData JSON_Pg in (JsonData)JSONData["log"]["pages"])
+                        foreach (JsonData JSON_Page in JSONData["log"]["pages"])
                         {
-                            JSON_Page = JSON_Pg;
                             // Pages are numbered from 1 using the count before the add, so page n
                             // is reported as "Page n".
                             DebugLocation = "Page " + (pages.Count + 1).ToString();
@@ -377,9 +369,8 @@ namespace HTTPAReader
                     if (IsValidJson(JSONData["log"], "entries"))
                     {
                         //Cycle through entries
-                        foreach (JsonData JSON_Ent in (JsonData)JSONData["log"]["entries"])
+                        foreach (JsonData JSON_Entry in JSONData["log"]["entries"])
                         {
-                            JSON_Entry = JSON_Ent;
                             DebugLocation = "Entry " +  (entries.Count + 1).ToString();
                             Entry = new HTTPA_Entry();
                             Entry.pageref = GetStringField(JSON_Entry, "pageref");
@@ -415,9 +406,8 @@ namespace HTTPAReader
                                     #region LoadRequestCookies
                                     if (IsValidJson(JSON_Entry["request"], "cookies"))
                                     {
-                                        foreach (JsonData JSON_Cook in (JsonData)JSON_Entry["request"]["cookies"])
+                                        foreach (JsonData JSON_RequestCookie in JSON_Entry["request"]["cookies"])
                                         {
-                                            JSON_RequestCookie = JSON_Cook;
                                             DebugLocation = "Request for Entry " + (this.entries.Count + 1) + "; Request Cookie " + (Entry.request.cookies.Count + 1);
                                             Cookie = new HTTPA_Cookie();
                                             Cookie.name = GetStringField(JSON_RequestCookie, "name");
@@ -434,9 +424,8 @@ namespace HTTPAReader
                                     #region LoadRequestHeaders
                                     if (IsValidJson(JSON_Entry["request"], "headers"))
                                     {
-                                        foreach (JsonData JSON_Head in (JsonData)JSON_Entry["request"]["headers"])
+                                        foreach (JsonData JSON_RequestHeader in JSON_Entry["request"]["headers"])
                                         {
-                                            JSON_RequestHeader = JSON_Head;
                                             DebugLocation = "Request for Entry " + (this.entries.Count + 1) + "; Header " + (Entry.request.headers.Count + 1);
                                             Header = new HTTPA_Header();
                                             Header.name = GetStringField(JSON_RequestHeader,"name");
@@ -449,9 +438,8 @@ namespace HTTPAReader
                                     #region LoadRequestQueryString
                                     if (IsValidJson(JSON_Entry["request"], "queryString"))
                                     {
-                                        foreach (JsonData JSON_QS in (JsonData)JSON_Entry["request"]["queryString"])
+                                        foreach (JsonData JSON_QueryString in JSON_Entry["request"]["queryString"])
                                         {
-                                            JSON_QueryString = JSON_QS;
                                             DebugLocation = "Request for Entry " + (this.entries.Count + 1) + "; QueryString " + (Entry.request.querystrings.Count + 1);
                                             QueryString = new HTTPA_Querystring();
                                             QueryString.name = GetStringField(JSON_QueryString, "name");
@@ -467,32 +455,29 @@ namespace HTTPAReader
                                         // postData is a single object holding the MIME type, the
                                         // text and the params list.
                                         JSON_PostData = JSON_Entry["request"]["postData"];
-                                        {
-                                            DebugLocation = "Request for Entry " + (this.entries.Count + 1) + "; Post Data " + (Entry.request.postData.Count + 1);
-                                            PostData = new HTTPA_PostData();
-                                            PostData.mimeType = GetStringField(JSON_PostData, "mimeType");
-                                            PostData.text = GetStringField(JSON_PostData, "text");
+                                        DebugLocation = "Request for Entry " + (this.entries.Count + 1) + "; Post Data " + (Entry.request.postData.Count + 1);
+                                        PostData = new HTTPA_PostData();
+                                        PostData.mimeType = GetStringField(JSON_PostData, "mimeType");
+                                        PostData.text = GetStringField(JSON_PostData, "text");
 
-                                            #region LoadRequestPostDataPArams
-                                            if (IsValidJson(JSON_PostData, "params"))
+                                        #region LoadRequestPostDataPArams
+                                        if (IsValidJson(JSON_PostData, "params"))
+                                        {
+                                            foreach (JsonData JSON_PostDataItem in JSON_PostData["params"])
                                             {
-                                                foreach (JsonData JSON_PD_Item in (JsonData)JSON_PostData["params"])
-                                                {
-                                                    JSON_PostDataItem = JSON_PD_Item;
-                                                    // The parameter count shown is within the post data
-                                                    // being built now.
-                                                    DebugLocation = "Request for Entry " + (this.entries.Count + 1) + "; Post Data " + (Entry.request.postData.Count + 1) + "; Param " + (PostData.Count + 1);
-                                                    PostDataItem = new HTTPA_PostDataItem();
-                                                    PostDataItem.name = GetStringField(JSON_PostDataItem, "name");
-                                                    PostDataItem.value = GetStringField(JSON_PostDataItem, "value", true);
-                                                    PostDataItem.filename = GetStringField(JSON_PostDataItem, "fileName", true);
-                                                    PostDataItem.contentType = GetStringField(JSON_PostDataItem, "contentType", true);
-                                                    PostData.Add(PostDataItem);
-                                                }
+                                                // The parameter count shown is within the post data
+                                                // being built now.
+                                                DebugLocation = "Request for Entry " + (this.entries.Count + 1) + "; Post Data " + (Entry.request.postData.Count + 1) + "; Param " + (PostData.Count + 1);
+                                                PostDataItem = new HTTPA_PostDataItem();
+                                                PostDataItem.name = GetStringField(JSON_PostDataItem, "name");
+                                                PostDataItem.value = GetStringField(JSON_PostDataItem, "value", true);
+                                                PostDataItem.filename = GetStringField(JSON_PostDataItem, "fileName", true);
+                                                PostDataItem.contentType = GetStringField(JSON_PostDataItem, "contentType", true);
+                                                PostData.Add(PostDataItem);
                                             }
-                                            #endregion
-                                            Entry.request.postData = PostData;
                                         }
+                                        #endregion
+                                        Entry.request.postData = PostData;
                                     }
                                     #endregion
                                 }
@@ -527,9 +512,8 @@ namespace HTTPAReader
                                         // Cookies and headers are read again through
                                         // JSON_Entry["response"], which is the same node as
                                         // JSON_Response.
-                                        foreach (JsonData JSON_Cook in (JsonData)JSON_Entry["response"]["cookies"])
+                                        foreach (JsonData JSON_Node in JSON_Entry["response"]["cookies"])
                                         {
-                                            JSON_Node = JSON_Cook;
                                             DebugLocation = "Response for Entry " + (this.entries.Count + 1) + "; Response Cookie " + (Entry.response.cookies.Count + 1);
                                             Cookie = new HTTPA_Cookie();
                                             Cookie.name = GetStringField(JSON_Node, "name");
@@ -547,9 +531,8 @@ namespace HTTPAReader
                                     if (IsValidJson(JSON_Response, "headers"))
                                     {
 
-                                        foreach (JsonData JSON_Head in (JsonData)JSON_Entry["response"]["headers"])
+                                        foreach (JsonData JSON_Node in JSON_Entry["response"]["headers"])
                                         {
-                                            JSON_Node = JSON_Head;
                                             DebugLocation = "Response for Entry " + (this.entries.Count + 1) + "; Header " + (Entry.response.headers.Count + 1);
                                             Header = new HTTPA_Header();
                                             Header.name = GetStringField(JSON_Node, "name");

@@ -82,23 +82,20 @@ namespace HTTPAReader
         protected override void OnPaint(System.Windows.Forms.PaintEventArgs e)
         {
             Graphics g = e.Graphics;
-            StringFormat f = new StringFormat();
-            f.Alignment = StringAlignment.Center;
-            f.Trimming = StringTrimming.None;
             Brush foreBrush = new SolidBrush(this.ForeColor);
             float textWidth, textHeight, radius, angle;
             int i;
 
             SizeF measureSizeF = g.MeasureString(text, Font);
             textWidth = measureSizeF.Width;
-            textHeight = g.MeasureString(text, this.Font).Height;
+            textHeight = measureSizeF.Height;
             radius = 0.0f;
             // The circle is centred at (radius, radius) within the top-left square, and the 0.9
             // leaves a margin. For example, a 200x100 client area gives a radius of 45.
             if (this.ClientRectangle.Width < this.ClientRectangle.Height)
-                radius = (float)this.ClientRectangle.Width * 0.9f / 2f;
+                radius = this.ClientRectangle.Width * 0.9f / 2f;
             else
-                radius = (float)this.ClientRectangle.Height * 0.9f / 2f;
+                radius = this.ClientRectangle.Height * 0.9f / 2f;
 
             switch (textOrientation)
             {
@@ -113,11 +110,11 @@ namespace HTTPAReader
                         {
                             // This places each character on the circle. The counterclockwise
                             // branch flips the sine's sign, mirroring the path vertically.
-                            g.TranslateTransform((float)(radius * (1.0 - Math.Cos(angle * (float)i + rotationAngle / 180.0 * Math.PI))),
-                                (float)(radius * (1.0 - Math.Sin(angle * (float)i + rotationAngle / 180.0 * Math.PI))));
+                            g.TranslateTransform((float)(radius * (1.0 - Math.Cos(angle * i + rotationAngle / 180.0 * Math.PI))),
+                                (float)(radius * (1.0 - Math.Sin(angle * i + rotationAngle / 180.0 * Math.PI))));
                             // 180/PI turns the radian step into degrees. The -90 stands each glyph
                             // tangent to the circle.
-                            g.RotateTransform(-90 + (float)rotationAngle + 180f * angle * (float)i / (float)Math.PI);
+                            g.RotateTransform(-90 + (float)rotationAngle + 180f * angle * i / (float)Math.PI);
                             g.DrawString(text[i].ToString(), this.Font, foreBrush, 0.0f, 0.0f);
                             // The reset stops each character's translate and rotate from stacking
                             // onto the previous one.
@@ -128,9 +125,9 @@ namespace HTTPAReader
                     {
                         for (i = 0; i < text.Length; i++)
                         {
-                            g.TranslateTransform((float)(radius * (1.0 - Math.Cos(angle * (float)i + rotationAngle / 180.0 * Math.PI))),
-                                (float)(radius * (1.0 + Math.Sin(angle * (float)i + rotationAngle / 180.0 * Math.PI))));
-                            g.RotateTransform(-90f - (float)rotationAngle - 180f * angle * (float)i / (float)Math.PI);
+                            g.TranslateTransform((float)(radius * (1.0 - Math.Cos(angle * i + rotationAngle / 180.0 * Math.PI))),
+                                (float)(radius * (1.0 + Math.Sin(angle * i + rotationAngle / 180.0 * Math.PI))));
+                            g.RotateTransform(-90f - (float)rotationAngle - 180f * angle * i / (float)Math.PI);
                             g.DrawString(text[i].ToString(), this.Font, foreBrush, 0.0f, 0.0f);
                             g.ResetTransform();
                         }
@@ -143,8 +140,8 @@ namespace HTTPAReader
                         {
                             // Characters are spread evenly over 360 degrees whatever the text
                             // width, so 8 characters sit 45 degrees apart.
-                            g.TranslateTransform((float)(radius * (1.0 - Math.Cos(2.0 * Math.PI / (float)text.Length * (float)i + rotationAngle / 180.0 * Math.PI))),
-                                (float)(radius * (1.0 - Math.Sin(2.0 * Math.PI / (float)text.Length * (float)i + rotationAngle / 180.0 * Math.PI))));
+                            g.TranslateTransform((float)(radius * (1.0 - Math.Cos(2.0 * Math.PI / text.Length * i + rotationAngle / 180.0 * Math.PI))),
+                                (float)(radius * (1.0 - Math.Sin(2.0 * Math.PI / text.Length * i + rotationAngle / 180.0 * Math.PI))));
                             g.RotateTransform(-90f + (float)rotationAngle + ((360f / text.Length) * i));
                             g.DrawString(text[i].ToString(), this.Font, foreBrush, 0.0f, 0.0f);
                             g.ResetTransform();
@@ -154,8 +151,8 @@ namespace HTTPAReader
                     {
                         for (i = 0; i < text.Length; i++)
                         {
-                            g.TranslateTransform((float)(radius * (1.0 - Math.Cos(2.0 * Math.PI / (float)text.Length * (float)i + rotationAngle / 180.0 * Math.PI))),
-                                (float)(radius * (1.0 + Math.Sin(2.0 * Math.PI / (float)text.Length * (float)i + rotationAngle / 180.0 * Math.PI))));
+                            g.TranslateTransform((float)(radius * (1.0 - Math.Cos(2.0 * Math.PI / text.Length * i + rotationAngle / 180.0 * Math.PI))),
+                                (float)(radius * (1.0 + Math.Sin(2.0 * Math.PI / text.Length * i + rotationAngle / 180.0 * Math.PI))));
                             g.RotateTransform(-90f - (float)rotationAngle - ((360f / text.Length) * i));
                             g.DrawString(text[i].ToString(), this.Font, foreBrush, 0.0f, 0.0f);
                             g.ResetTransform();
@@ -178,7 +175,6 @@ namespace HTTPAReader
                     break;
             }
             foreBrush.Dispose();
-            f.Dispose();
         }
     }
 }

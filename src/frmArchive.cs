@@ -109,11 +109,11 @@ namespace HTTPAReader
                     for (int j = 0; j < Log.pages[i].pageTimings.Count; j++)
                     {
                         int Ind = Log.pages[i].pageTimings[j].GetTypeIndex();
-                        ItemTag.Add(offset, (Double)Log.pages[i].pageTimings[j].Time / LogTime, Ind);
+                        ItemTag.Add(offset, Log.pages[i].pageTimings[j].Time / LogTime, Ind);
                         // Segments are laid end to end, and offset is the cumulative end. For
                         // timings of 200 and 300 ms in a 1000 ms log, the segments are [0, 0.2]
                         // and [0.2, 0.5], and Lines becomes {0.2, 0.5}.
-                        offset += (Double)Log.pages[i].pageTimings[j].Time / LogTime;
+                        offset += Log.pages[i].pageTimings[j].Time / LogTime;
                         if (i == 0)
                         {
                             Lines[j] = offset;
@@ -125,7 +125,7 @@ namespace HTTPAReader
                 {
                     // A page without page timings gets a single type-0 segment spanning its total
                     // time.
-                    ItemTag.Add(0.0, (Double)Log.pages[i].GetTotalTime() / LogTime, 0);
+                    ItemTag.Add(0.0, Log.pages[i].GetTotalTime() / LogTime, 0);
                 }
 
                 // "P" means ParentIndex indexes Log.pages, and "E" means it indexes Log.entries.
@@ -163,7 +163,7 @@ namespace HTTPAReader
                         Tip = Tip + "\r\nStart Lag: " + StartLag + "ms";
                         // The entry's bar starts at its lag after the page start, measured in the
                         // same log-time fractions and added on top of x.
-                        double offset = (Double)StartLag / LogTime;
+                        double offset = StartLag / LogTime;
                         ItemTag.Type = "E";
                         ItemTag.ParentIndex = j;
                         ItemTag.Indent = true;
@@ -172,13 +172,13 @@ namespace HTTPAReader
                         {
                             // With no timings, one type-0 segment is drawn, sized from the page's
                             // total time.
-                            ItemTag.Add(0.0, (Double)Log.pages[i].GetTotalTime() / LogTime, 0);
+                            ItemTag.Add(0.0, Log.pages[i].GetTotalTime() / LogTime, 0);
                         }
                         else
                         {
                             for (int k = 0; k < Log.entries[j].timings.Count; k++)
                             {
-                                Double len = (Double)(Log.entries[j].timings[k].Time) / LogTime;
+                                Double len = Log.entries[j].timings[k].Time / LogTime;
                                 ItemTag.Add(offset, len, Log.entries[j].timings[k].GetTypeIndex());
                                 offset += len;
                                 Tip = Tip + "\r\n" + Log.entries[j].timings[k].Key + ": " + Log.entries[j].timings[k].Time + "ms";
